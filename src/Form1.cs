@@ -219,11 +219,11 @@ namespace ReadStock
 
             if (makeUpSzFn[0].Trim().StartsWith("sh"))
             {
-                fn = string.Format("{0}\\{1}.day", sSHDir, makeUpSzFn[0].Trim());
+                fn = Path.Combine(sSHDir, makeUpSzFn[0].Trim() + ".day");
             }
             else
             {
-                fn = string.Format("{0}\\{1}.day", sSZDir, makeUpSzFn[0].Trim());
+                fn = Path.Combine(sSZDir, makeUpSzFn[0].Trim() + ".day");
             }
 
             FileStream ofs;
