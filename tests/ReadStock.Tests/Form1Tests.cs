@@ -87,9 +87,9 @@ namespace ReadStock.Tests
         private ListBox Load()
         {
             ListBox list = Field<ListBox>("lstStock");
-            List<string> messages = Answer(() => Field<ToolStripButton>("btnAdd").PerformClick());
+            Answer(() => Field<ToolStripButton>("btnAdd").PerformClick());
             DateTime end = DateTime.Now.AddSeconds(10);
-            while (list.Items.Count < 24 && DateTime.Now < end)
+            while (list.Items.Count < Field<Dictionary<string, string>>("myDictStkID").Count && DateTime.Now < end)
             {
                 Application.DoEvents();
             }
