@@ -66,6 +66,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
             return (float)(Plot.Left + (pos - view.ViewMinimum) * Plot.Width / (view.ViewMaximum - view.ViewMinimum));
         }
 
+        private float CandleWidth(AxisScaleView view)
+        {
+            return Plot.Width / (float)(view.ViewMaximum - view.ViewMinimum) * 0.6f;
+        }
+
         private float YOf(Axis axis, double val)
         {
             return (float)(Plot.Bottom - (val - axis.Minimum) * Plot.Height / (axis.Maximum - axis.Minimum));
@@ -91,7 +96,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
                 AxisScaleView view = ViewOf(s);
                 Axis axis = YAxisOf(s);
-                float w = Plot.Width / (float)(view.ViewMaximum - view.ViewMinimum) * 0.6f;
+                float w = CandleWidth(view);
                 e.Graphics.SetClip(Plot);
                 for (int k = 0; k < s.Points.Count; k++)
                 {
@@ -118,7 +123,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             foreach (Series s in Series)
             {
                 AxisScaleView view = ViewOf(s);
-                float w = Plot.Width / (float)(view.ViewMaximum - view.ViewMinimum) * 0.6f;
+                float w = CandleWidth(view);
                 for (int k = 0; k < s.Points.Count; k++)
                 {
                     DataPoint p = s.Points[k];
