@@ -102,7 +102,7 @@ namespace ReadStock
             {
                 try
                 {
-                    lstStock.Items.Add(string.Format("{0} - {1}", kv.Value, kv.Key));
+                    lstStock.BeginInvoke(new Action(() => lstStock.Items.Add(string.Format("{0} - {1}", kv.Value, kv.Key))));
                 }
                 catch (Exception)
                 {

@@ -126,7 +126,12 @@ namespace ReadStock.Tests
             Assert.True(Field<ToolStripButton>("btnAdd").Enabled);
 
             WriteDay("sz000001", new[] { 20240102, 800, 820, 790, 810 });
-            ListBox list = Load();
+            //列表只能在界面线程里改
+            ListBox list = Field<ListBox>("lstStock");
+            List<System.Threading.Thread> threads = new List<System.Threading.Thread>();
+            list.Invalidated += delegate { threads.Add(System.Threading.Thread.CurrentThread); };
+            Load();
+            Assert.All(threads, t => Assert.Equal(System.Threading.Thread.CurrentThread, t));
             string stocknum = (string)typeof(Form1).Assembly.GetType("ReadStock.Properties.Resources")
                 .GetProperty("stocknum", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             string[] expected = stocknum.Replace("\r", "").Split('\n').Where(l => l.Trim() != "")
