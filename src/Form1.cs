@@ -127,8 +127,8 @@ namespace ReadStock
             chart1.ChartAreas[0].AxisY2.MajorGrid.LineColor = Color.FromArgb(200, 200, 200);
             chart1.ChartAreas[0].AxisX.MajorGrid.Enabled = false;
             chart1.ChartAreas[0].AxisY.MajorGrid.Enabled = false;
-            chart1.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(50);
-            chart1.ChartAreas[0].AxisY.Minimum = Convert.ToDouble(5);
+            chart1.ChartAreas[0].AxisY.Maximum = 50;
+            chart1.ChartAreas[0].AxisY.Minimum = 5;
             nCount = 0;
             maxVal = 0;
             minVal = 99999;
@@ -280,11 +280,9 @@ namespace ReadStock
             _br.Close();
             ofs.Close();
             ShowChart();
-            dataGridView1.DataSource = new List<StockDayData>(myList.ToArray());
-            DataGridViewColumn myCol;
-            foreach (DataGridViewColumn tmc in dataGridView1.Columns)
+            dataGridView1.DataSource = new List<StockDayData>(myList);
+            foreach (DataGridViewColumn myCol in dataGridView1.Columns)
             {
-                myCol = tmc;
                 if (myCol.Name.ToLower() == "date")
                 {
                     myCol.HeaderCell.Value = "日期";
