@@ -182,13 +182,13 @@ namespace ReadStock
         private void chart1_AxisViewChanged(object sender, ViewEventArgs e)
         {
             //滑动条
-            int i, tmpSize, minIndex;
+            int i, maxIndex, minIndex;
             double maxVal, minVal;
-            tmpSize = (int)chart1.ChartAreas[0].AxisX.ScaleView.ViewMaximum;
+            maxIndex = (int)chart1.ChartAreas[0].AxisX.ScaleView.ViewMaximum;
             minIndex = (int)chart1.ChartAreas[0].AxisX.ScaleView.ViewMinimum;
 
             maxVal = 0; minVal = 99999;
-            for (i = minIndex; i < tmpSize - 1; i++)
+            for (i = minIndex; i < maxIndex - 1; i++)
             {
                 if (myList[i].High > maxVal) maxVal = myList[i].High;
                 if (myList[i].Low < minVal) minVal = myList[i].Low;
@@ -201,11 +201,11 @@ namespace ReadStock
         private void btnShowDat_Click(object sender, EventArgs e)
         {
             BinaryReader _br;
-            int myStockCount = 0;
+            int myDayCount = 0;
             int nYear, nMonth, nDay;
-            int[] myDate = new int[5];  //日期，开盘价，最高价，最低价，收盘价
-            float fVol;
-            long mySecond;
+            int[] myDayValues = new int[5];  //日期，开盘价，最高价，最低价，收盘价
+            float fAmount;
+            long myAmount;
             StockDayData myDayData;
             string fn;
 
@@ -237,28 +237,28 @@ namespace ReadStock
                 return;
             }
             _br = new BinaryReader(ofs);//用二进制的方式读
-            myStockCount = (int)ofs.Length / 32;
+            myDayCount = (int)ofs.Length / 32;
             myList.Clear();
-            for (int i = 0; i < myStockCount; i++) //每条日线数据占用32个字节
+            for (int i = 0; i < myDayCount; i++) //每条日线数据占用32个字节
             {
                 myDayData = new StockDayData();
 
                 //日期占用4个字节，例如：19890713 （表示1989年7月13日）
-                myDate[0] = _br.ReadInt32();//读4个字节，数据流的位置下移4个字节
+                myDayValues[0] = _br.ReadInt32();//读4个字节，数据流的位置下移4个字节
 
-                nYear = myDate[0] / 10000;
-                nMonth = Int32.Parse(myDate[0].ToString().Substring(4, 2));
-                nDay = Int32.Parse(myDate[0].ToString().Substring(6, 2));
+                nYear = myDayValues[0] / 10000;
+                nMonth = Int32.Parse(myDayValues[0].ToString().Substring(4, 2));
+                nDay = Int32.Parse(myDayValues[0].ToString().Substring(6, 2));
 
                 //开盘价、最高价、最低价、收盘价均以整数保存，除以100才是实际价格
-                myDate[1] = _br.ReadInt32();
-                myDate[2] = _br.ReadInt32();
-                myDate[3] = _br.ReadInt32();
-                myDate[4] = _br.ReadInt32();
+                myDayValues[1] = _br.ReadInt32();
+                myDayValues[2] = _br.ReadInt32();
+                myDayValues[3] = _br.ReadInt32();
+                myDayValues[4] = _br.ReadInt32();
 
                 //成交额，以元为单位  单精度浮点格式读取
-                fVol = _br.ReadSingle();
-                mySecond = Convert.ToInt64(fVol);
+                fAmount = _br.ReadSingle();
+                myAmount = Convert.ToInt64(fAmount);
 
                 //成交量，以股为单位
                 int nVol = _br.ReadInt32();
@@ -267,11 +267,11 @@ namespace ReadStock
                 int nPreClose = _br.ReadInt32();
 
                 myDayData.Date = new DateTime(nYear, nMonth, nDay);
-                myDayData.Open = Convert.ToDouble(myDate[1] / 100m);
-                myDayData.High = Convert.ToDouble(myDate[2] / 100m);
-                myDayData.Low = Convert.ToDouble(myDate[3] / 100m);
-                myDayData.Close = Convert.ToDouble(myDate[4] / 100m);
-                myDayData.Amount = mySecond;
+                myDayData.Open = Convert.ToDouble(myDayValues[1] / 100m);
+                myDayData.High = Convert.ToDouble(myDayValues[2] / 100m);
+                myDayData.Low = Convert.ToDouble(myDayValues[3] / 100m);
+                myDayData.Close = Convert.ToDouble(myDayValues[4] / 100m);
+                myDayData.Amount = myAmount;
                 myDayData.Vol = nVol;
                 myDayData.PreClose = Convert.ToDouble(nPreClose / 100m);
 
